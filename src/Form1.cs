@@ -861,6 +861,7 @@ namespace AnalogClock
                     childClock.LocalTimeZone = SelectWordClockForm.Zoneinfo[selectWordClockForm.TimeZoneIndex];
                     childClock.m_SelectionPictue = selectWordClockForm.m_PictureIndex;
                     childClock.Text = selectWordClockForm.CustomCityString;
+                    childClock.CustomCityText = selectWordClockForm.CustomCityString;
 
                     if (filterStatus == null || filterStatus.Length == 0)
                     {
@@ -876,7 +877,6 @@ namespace AnalogClock
                         dr[m_StartYDataColumn] = childClock.Top;
                         dr[m_DataFormIDColumn] = selectWordClockForm.m_PictureIndex;
                         dr[m_CustomCityNameDataColumn] = selectWordClockForm.CustomCityString;
-                        childClock.CustomCityText = selectWordClockForm.CustomCityString;
 
                         m_ClockDataTable.Rows.Add(dr);
                     }
