@@ -195,6 +195,10 @@ namespace AnalogClock.Tests
             MenuItem(child, "m_closeToolStripMenuItem").PerformClick();
             AddClock(main, kolkata, 1, "Calcutta");
             Assert.Equal("Calcutta (-3.5 h)", OpenClocks().Single(c => c != main).Text);
+
+            // With no name, the title takes the zone's name; here that is the offset "-05" itself.
+            AddClock(main, Zone("America/Bogota"), 0, "");
+            Assert.Single(OpenClocks(), c => c.Text == "-05 (-14 h)");
         }
 
         [Fact]
