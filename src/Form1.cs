@@ -512,18 +512,18 @@ namespace AnalogClock
             }
 
             //Secondhand calculation
-            float hourAngle = (float)(presentTime.Second * 6f);  //eg.6degree(=360/60) every second rotation
+            float secondAngle = presentTime.Second * 6f;  //eg.6degree(=360/60) every second rotation
 
             //Minutehand calculation
-            float minuteAngle = (float)((presentTime.Minute + presentTime.Second / 60f) * 6f);
+            float minuteAngle = (presentTime.Minute + presentTime.Second / 60f) * 6f;
 
             //Hourhand calculation
-            float seconAngle = (float)((presentTime.Hour + presentTime.Minute / 60f) * 30f);
+            float hourAngle = (presentTime.Hour + presentTime.Minute / 60f) * 30f;
 
             //Rotation graphics
-            Bitmap Bmp1 = RotateBitmap(Clock_Second[(int)m_SelectionPictue], hourAngle, Clock_Second[(int)m_SelectionPictue].Width / 2, Clock_Second[(int)m_SelectionPictue].Height / 2);
-            Bitmap Bmp2 = RotateBitmap(Clock_Minute[(int)m_SelectionPictue], minuteAngle, Clock_Minute[(int)m_SelectionPictue].Width / 2, Clock_Minute[(int)m_SelectionPictue].Height / 2);
-            Bitmap Bmp3 = RotateBitmap(Clock_Hour[(int)m_SelectionPictue], seconAngle, Clock_Hour[(int)m_SelectionPictue].Width / 2, Clock_Hour[(int)m_SelectionPictue].Height / 2);
+            Bitmap secondBmp = RotateBitmap(Clock_Second[(int)m_SelectionPictue], secondAngle, Clock_Second[(int)m_SelectionPictue].Width / 2, Clock_Second[(int)m_SelectionPictue].Height / 2);
+            Bitmap minuteBmp = RotateBitmap(Clock_Minute[(int)m_SelectionPictue], minuteAngle, Clock_Minute[(int)m_SelectionPictue].Width / 2, Clock_Minute[(int)m_SelectionPictue].Height / 2);
+            Bitmap hourBmp = RotateBitmap(Clock_Hour[(int)m_SelectionPictue], hourAngle, Clock_Hour[(int)m_SelectionPictue].Width / 2, Clock_Hour[(int)m_SelectionPictue].Height / 2);
 
             // The previous rotated bitmaps belong to this form alone, so they are disposed before
             // the new ones replace them. Without this, every tick would leave three bitmaps for
@@ -541,9 +541,9 @@ namespace AnalogClock
                 m_HourPictureBox.Image.Dispose();
             }
 
-            m_HourPictureBox.Image = Bmp3;
-            m_MinutePictureBox.Image = Bmp2;
-            m_SecondPictureBox.Image = Bmp1;
+            m_HourPictureBox.Image = hourBmp;
+            m_MinutePictureBox.Image = minuteBmp;
+            m_SecondPictureBox.Image = secondBmp;
         }
 
         /// <summary>
