@@ -74,7 +74,7 @@ namespace AnalogClock
         private static DataTable m_ClockDataTable;
 
         private static DataColumn m_TimeZoneIDdataColumn;           // the serial No of Indicated Zone info list
-        private static DataColumn m_DataFormIDColumn;               // the Clock number.
+        private static DataColumn m_PictureIndexDataColumn;         // the face of the clock (PictureIndex)
         private static DataColumn m_ActiveDataColumn;               // External indicate is active or deleted
         private static DataColumn m_FormWidthDataColumn;            // Form Width
         private static DataColumn m_FormHeightDataColumn;           // Form Height
@@ -167,7 +167,7 @@ namespace AnalogClock
             //create DataTable
             m_ClockDataTable = new DataTable();
             m_TimeZoneIDdataColumn = new DataColumn();
-            m_DataFormIDColumn = new DataColumn();
+            m_PictureIndexDataColumn = new DataColumn();
             m_ActiveDataColumn = new DataColumn();
             m_FormWidthDataColumn = new DataColumn();
             m_FormHeightDataColumn = new DataColumn();
@@ -179,9 +179,9 @@ namespace AnalogClock
             m_TimeZoneIDdataColumn.ColumnName = "m_TimeZoneIDColumn";
             m_TimeZoneIDdataColumn.DataType = typeof(int);
 
-            //Columns m_DataFormIDColumn
-            m_DataFormIDColumn.ColumnName = "FormPictureIndexColumn";
-            m_DataFormIDColumn.DataType = typeof(int);
+            //Columns m_PictureIndexDataColumn
+            m_PictureIndexDataColumn.ColumnName = "FormPictureIndexColumn";
+            m_PictureIndexDataColumn.DataType = typeof(int);
 
             //Columns m_ActiveDataColumn
             m_ActiveDataColumn.ColumnName = "m_ActiveStatusColumn";
@@ -209,7 +209,7 @@ namespace AnalogClock
             m_CustomCityNameDataColumn.DataType = typeof(string);
 
             // The table needs a column in this case: Add the columns.
-            m_ClockDataTable.Columns.AddRange(new DataColumn[] {    m_TimeZoneIDdataColumn, m_DataFormIDColumn, m_ActiveDataColumn, 
+            m_ClockDataTable.Columns.AddRange(new DataColumn[] {    m_TimeZoneIDdataColumn, m_PictureIndexDataColumn, m_ActiveDataColumn, 
                                                                     m_FormWidthDataColumn, m_FormHeightDataColumn, 
                                                                     m_StartXDataColumn, m_StartYDataColumn
                                                                     ,m_CustomCityNameDataColumn
@@ -261,7 +261,7 @@ namespace AnalogClock
                     {
                         Form1 childClock = new Form1();
                         childClock.LocalTimeZone = SelectWordClockForm.Zoneinfo[timezoneNo];
-                        childClock.m_SelectionPictue = (PictureIndex)m_ClockDataTable.Rows[i][m_DataFormIDColumn];
+                        childClock.m_SelectionPictue = (PictureIndex)m_ClockDataTable.Rows[i][m_PictureIndexDataColumn];
                         if (!m_ClockDataTable.Rows[i].IsNull(m_CustomCityNameDataColumn))
                         {
                             childClock.CustomCityText = (string)m_ClockDataTable.Rows[i][m_CustomCityNameDataColumn];
@@ -870,12 +870,12 @@ namespace AnalogClock
                         DataRow dr = m_ClockDataTable.NewRow();
                         dr[m_TimeZoneIDdataColumn] = selectWordClockForm.TimeZoneIndex;
                         dr[m_ActiveDataColumn] = true;
-                        dr[m_DataFormIDColumn] = true;
+                        dr[m_PictureIndexDataColumn] = true;
                         dr[m_FormHeightDataColumn] = childClock.Height;
                         dr[m_FormWidthDataColumn] = childClock.Width;
                         dr[m_StartXDataColumn] = childClock.Left;
                         dr[m_StartYDataColumn] = childClock.Top;
-                        dr[m_DataFormIDColumn] = selectWordClockForm.m_PictureIndex;
+                        dr[m_PictureIndexDataColumn] = selectWordClockForm.m_PictureIndex;
                         dr[m_CustomCityNameDataColumn] = selectWordClockForm.CustomCityString;
 
                         m_ClockDataTable.Rows.Add(dr);
@@ -941,7 +941,7 @@ namespace AnalogClock
                 dr[m_FormWidthDataColumn] = size.Width;
                 dr[m_StartXDataColumn] = XY.X;
                 dr[m_StartYDataColumn] = XY.Y;
-                dr[m_DataFormIDColumn] = pictureIndex;
+                dr[m_PictureIndexDataColumn] = pictureIndex;
                 dr[m_CustomCityNameDataColumn] = CustomText;
             }
             else
@@ -952,7 +952,7 @@ namespace AnalogClock
                 dr[m_FormWidthDataColumn] = size.Width;
                 dr[m_StartXDataColumn] = XY.X;
                 dr[m_StartYDataColumn] = XY.Y;
-                dr[m_DataFormIDColumn] = pictureIndex;
+                dr[m_PictureIndexDataColumn] = pictureIndex;
                 dr[m_CustomCityNameDataColumn] = CustomText;
             }
         }
