@@ -244,7 +244,7 @@ namespace AnalogClock
             // The local zone's display name is cut at ')'. Element 1 is the text between
             // the first and second cut, so "(UTC+09:00) Osaka, Sapporo, Tokyo" gives " Osaka,
             // Sapporo, Tokyo". A name with no separator is used whole.
-            char[] separateChars = { (char)')' };
+            char[] separateChars = { ')' };
             string txtTimeDiff = ShowForm();
 
             if (IsEldSon)
@@ -314,8 +314,6 @@ namespace AnalogClock
 
         private string ShowForm()
         {
-            string str = string.Empty;
-
             if (IsEldSon)
             {
                 //Regitery infomation aquisition.
@@ -407,11 +405,10 @@ namespace AnalogClock
         /// </summary>
         public static string GetTimeDiffStr(TimeZoneInfo localTimeZone)
         {
-            DateTimeOffset nowDate1 = DateTimeOffset.UtcNow;
-            TimeSpan ts1 = TimeZoneInfo.Local.GetUtcOffset(nowDate1);
-            DateTimeOffset nowDate2 = DateTimeOffset.UtcNow; // Date I have with me
-            TimeSpan ts2 = localTimeZone.GetUtcOffset(nowDate2); // UTc timezone converted date and time
-            TimeSpan timeDiff = (ts2 - ts1);
+            DateTimeOffset now = DateTimeOffset.UtcNow;
+            TimeSpan localOffset = TimeZoneInfo.Local.GetUtcOffset(now);
+            TimeSpan zoneOffset = localTimeZone.GetUtcOffset(now);
+            TimeSpan timeDiff = (zoneOffset - localOffset);
             return string.Format(Properties.Resources.TimeDifference, timeDiff.TotalHours);
         }
         /// <summary>
@@ -670,8 +667,8 @@ namespace AnalogClock
             for (int i = m_ClockDataTable.Rows.Count - 1; i >= 0; i--)
             {
                 DataRow dr = m_ClockDataTable.Rows[i];
-                bool m_ActiveStatus = (bool)dr[m_ActiveDataColumn];
-                if (!m_ActiveStatus)
+                bool isActive = (bool)dr[m_ActiveDataColumn];
+                if (!isActive)
                 {
                     m_ClockDataTable.Rows.Remove(dr);
                 }
@@ -844,10 +841,9 @@ namespace AnalogClock
             SelectWordClockForm selectWordClockForm = new SelectWordClockForm();
             if (selectWordClockForm.ShowDialog() == DialogResult.OK)
             {
-                string str = string.Empty;
                 // An active row for the chosen zone means a clock for it is already registered, so
                 // no second window opens. An inactive row is reactivated instead of duplicated.
-                str = "m_TimeZoneIDColumn = '" + selectWordClockForm.TimeZoneIndex + "'";
+                string str = "m_TimeZoneIDColumn = '" + selectWordClockForm.TimeZoneIndex + "'";
 
                 DataRow[] filterStatus = null;
                 if (m_ClockDataTable.Rows.Count > 0)
@@ -870,7 +866,6 @@ namespace AnalogClock
                         DataRow dr = m_ClockDataTable.NewRow();
                         dr[m_TimeZoneIDdataColumn] = selectWordClockForm.TimeZoneIndex;
                         dr[m_ActiveDataColumn] = true;
-                        dr[m_PictureIndexDataColumn] = true;
                         dr[m_FormHeightDataColumn] = childClock.Height;
                         dr[m_FormWidthDataColumn] = childClock.Width;
                         dr[m_StartXDataColumn] = childClock.Left;
@@ -907,16 +902,9 @@ namespace AnalogClock
         {
             // Insert or update keyed by the zone index. Both branches write the same fields. Only
             // a new or reused inactive row also gets the zone index written.
-            string str = string.Empty;
-
-            str = "m_TimeZoneIDColumn = '" + SelectWordClockForm.Zoneinfo.IndexOf(FormTimeZoneData) + "'";
+            string str = "m_TimeZoneIDColumn = '" + SelectWordClockForm.Zoneinfo.IndexOf(FormTimeZoneData) + "'";
 
             DataRow[] filterStatus = null;
-            if (m_ClockDataTable.Rows.Count > 0)
-            {
-                //choice same value with m_TimeZoneIDColumn from Table
-                filterStatus = m_ClockDataTable.Select(str);
-            }
             if (m_ClockDataTable.Rows.Count > 0)
             {
                 //choice same value with m_TimeZoneIDColumn from Table
