@@ -32,7 +32,7 @@ namespace AnalogClock
             this.m_ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.m_ChangeClockToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.m_AddAnotherClockToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.MostTopTToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_AlwaysOnTopToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.versionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.m_closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.m_NotifyIcon = new System.Windows.Forms.NotifyIcon(this.components);
@@ -59,7 +59,7 @@ namespace AnalogClock
             this.m_ContextMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.m_ChangeClockToolStripMenuItem,
 			this.m_AddAnotherClockToolStripMenuItem,
-			this.MostTopTToolStripMenuItem,
+			this.m_AlwaysOnTopToolStripMenuItem,
 			this.versionToolStripMenuItem,
 			this.m_closeToolStripMenuItem});
             this.m_ContextMenuStrip.Name = "contextMenuStrip1";
@@ -78,12 +78,12 @@ namespace AnalogClock
             resources.ApplyResources(this.m_AddAnotherClockToolStripMenuItem, "m_AddAnotherClockToolStripMenuItem");
             this.m_AddAnotherClockToolStripMenuItem.Click += new System.EventHandler(this.AddAnotherClockToolStripMenuItem_Click);
             // 
-            // MostTopTToolStripMenuItem
+            // m_AlwaysOnTopToolStripMenuItem
             // 
-            this.MostTopTToolStripMenuItem.CheckOnClick = true;
-            this.MostTopTToolStripMenuItem.Name = "MostTopTToolStripMenuItem";
-            resources.ApplyResources(this.MostTopTToolStripMenuItem, "MostTopTToolStripMenuItem");
-            this.MostTopTToolStripMenuItem.Click += new System.EventHandler(this.alwaysOnTopToolStripMenuItem_Click);
+            this.m_AlwaysOnTopToolStripMenuItem.CheckOnClick = true;
+            this.m_AlwaysOnTopToolStripMenuItem.Name = "m_AlwaysOnTopToolStripMenuItem";
+            resources.ApplyResources(this.m_AlwaysOnTopToolStripMenuItem, "m_AlwaysOnTopToolStripMenuItem");
+            this.m_AlwaysOnTopToolStripMenuItem.Click += new System.EventHandler(this.alwaysOnTopToolStripMenuItem_Click);
             // 
             // versionToolStripMenuItem
             // 
@@ -173,7 +173,7 @@ namespace AnalogClock
         private System.Windows.Forms.ToolStripMenuItem m_AddAnotherClockToolStripMenuItem;         // 新規時計追加
         private System.Windows.Forms.ToolStripMenuItem versionToolStripMenuItem;         // バージョン情報
         private System.Windows.Forms.ToolTip m_ToolTip;                        // Tool Tip
-        private System.Windows.Forms.ToolStripMenuItem MostTopTToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem m_AlwaysOnTopToolStripMenuItem;
         
         #endregion
 

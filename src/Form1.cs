@@ -389,7 +389,7 @@ namespace AnalogClock
 
             string returnValue = GetTimeDiffStr(LocalTimeZone);
             // Always on the top of others windows.
-            TopMost = MostTopTToolStripMenuItem.Checked = m_AlwaysOnTop;
+            TopMost = m_AlwaysOnTopToolStripMenuItem.Checked = m_AlwaysOnTop;
 
             // start timer tick
             m_Timer.Start();
@@ -949,13 +949,13 @@ namespace AnalogClock
         {
             // CheckOnClick has already flipped Checked when Click fires, so this is the new state.
             // It is copied to every open clock and its menu item.
-            bool nTopMost = MostTopTToolStripMenuItem.Checked;
+            bool nTopMost = m_AlwaysOnTopToolStripMenuItem.Checked;
 
             for (var i = ClockForm.Count - 1; i >= 0; i--)
             {
                 if (!ClockForm[i].IsDisposed)
                 {
-                    ClockForm[i].m_AlwaysOnTop = ClockForm[i].TopMost = ClockForm[i].MostTopTToolStripMenuItem.Checked = nTopMost;
+                    ClockForm[i].m_AlwaysOnTop = ClockForm[i].TopMost = ClockForm[i].m_AlwaysOnTopToolStripMenuItem.Checked = nTopMost;
                     if (nTopMost)
                     {
                         // Activate brings each clock to the front so the new setting shows at

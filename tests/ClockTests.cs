@@ -168,11 +168,11 @@ namespace AnalogClock.Tests
             Form1 child = new Form1();
             child.Show();
 
-            MenuItem(main, "MostTopTToolStripMenuItem").PerformClick();
-            Assert.All(new[] { main, child }, c => Assert.True(c.TopMost && MenuItem(c, "MostTopTToolStripMenuItem").Checked));
+            MenuItem(main, "m_AlwaysOnTopToolStripMenuItem").PerformClick();
+            Assert.All(new[] { main, child }, c => Assert.True(c.TopMost && MenuItem(c, "m_AlwaysOnTopToolStripMenuItem").Checked));
 
-            MenuItem(main, "MostTopTToolStripMenuItem").PerformClick();
-            Assert.All(new[] { main, child }, c => Assert.False(c.TopMost || MenuItem(c, "MostTopTToolStripMenuItem").Checked));
+            MenuItem(main, "m_AlwaysOnTopToolStripMenuItem").PerformClick();
+            Assert.All(new[] { main, child }, c => Assert.False(c.TopMost || MenuItem(c, "m_AlwaysOnTopToolStripMenuItem").Checked));
         }
 
         [Fact]
@@ -213,7 +213,7 @@ namespace AnalogClock.Tests
             kolkata.Location = new Point(150, 120);
             kolkata.Size = new Size(260, 250);
             newYork.Location = new Point(-5000, -5000);
-            MenuItem(main, "MostTopTToolStripMenuItem").PerformClick();
+            MenuItem(main, "m_AlwaysOnTopToolStripMenuItem").PerformClick();
 
             MenuItem(main, "m_closeToolStripMenuItem").PerformClick();
             Assert.Empty(OpenClocks());
@@ -233,7 +233,7 @@ namespace AnalogClock.Tests
         public void VersionShowsTheNameAndVersionAndKeepsTheClockOnTop()
         {
             Form1 main = StartMainClock();
-            MenuItem(main, "MostTopTToolStripMenuItem").PerformClick();
+            MenuItem(main, "m_AlwaysOnTopToolStripMenuItem").PerformClick();
             string name = null, version = null;
 
             Drive<VersionForm>(d =>
