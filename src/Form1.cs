@@ -81,7 +81,7 @@ namespace AnalogClock
         private static DataColumn m_StartXDataColumn;               // Form X
         private static DataColumn m_StartYDataColumn;               // Form Y
         private static DataColumn m_CustomCityNameDataColumn;      // Name of Customer Modified Title of clock. if it's null user defference string  will be saved.
-        TimeZoneInfo LocalTimeZone = TimeZoneInfo.Local;
+        TimeZoneInfo ClockTimeZone = TimeZoneInfo.Local;
         /// <summary>
         /// Set only by Form1(bool). When true, this window reads the settings at load, opens the
         /// saved clocks, and on close records and closes the others and writes the settings.
@@ -257,10 +257,10 @@ namespace AnalogClock
                     // An active row for a zone other than the local one opens a child window for
                     // it. Rows that are inactive or for the local zone go to the else branch, and
                     // the last of them sets this window's title.
-                    if ((bool)m_ClockDataTable.Rows[i][m_ActiveDataColumn] && SelectWordClockForm.Zoneinfo[timezoneNo].Id != LocalTimeZone.Id)
+                    if ((bool)m_ClockDataTable.Rows[i][m_ActiveDataColumn] && SelectWordClockForm.Zoneinfo[timezoneNo].Id != ClockTimeZone.Id)
                     {
                         Form1 childClock = new Form1();
-                        childClock.LocalTimeZone = SelectWordClockForm.Zoneinfo[timezoneNo];
+                        childClock.ClockTimeZone = SelectWordClockForm.Zoneinfo[timezoneNo];
                         childClock.m_SelectionPictue = (PictureIndex)m_ClockDataTable.Rows[i][m_PictureIndexDataColumn];
                         if (!m_ClockDataTable.Rows[i].IsNull(m_CustomCityNameDataColumn))
                         {
@@ -280,14 +280,14 @@ namespace AnalogClock
                         }
                         else
                         {
-                            string[] LocalZone = LocalTimeZone.DisplayName.Split(separateChars);
+                            string[] LocalZone = ClockTimeZone.DisplayName.Split(separateChars);
                             if (LocalZone.Length > 1)
                             {
                                 CustomCityText = LocalZone[1];
                             }
                             else
                             {
-                                CustomCityText = LocalTimeZone.DisplayName;
+                                CustomCityText = ClockTimeZone.DisplayName;
                             }
                         }
                         this.Text = CustomCityText + " " + txtTimeDiff;
@@ -298,14 +298,14 @@ namespace AnalogClock
             {
                 if (string.IsNullOrEmpty(CustomCityText))
                 {
-                    string[] LocalZone = LocalTimeZone.DisplayName.Split(separateChars);
+                    string[] LocalZone = ClockTimeZone.DisplayName.Split(separateChars);
                     if (LocalZone.Length > 1)
                     {
                         CustomCityText = LocalZone[1];
                     }
                     else
                     {
-                        CustomCityText = LocalTimeZone.DisplayName;
+                        CustomCityText = ClockTimeZone.DisplayName;
                     }
                 }
                 this.Text = CustomCityText + " " + txtTimeDiff;
@@ -342,7 +342,7 @@ namespace AnalogClock
 
             Opacity = 0.7;
             //get index object of timezoneinfo class
-            int TimezoneDispInfoIndex = SelectWordClockForm.Zoneinfo.IndexOf(LocalTimeZone);
+            int TimezoneDispInfoIndex = SelectWordClockForm.Zoneinfo.IndexOf(ClockTimeZone);
 
             string str0 = string.Empty;
             if (m_ClockDataTable.Rows.Count > 0)
@@ -387,7 +387,7 @@ namespace AnalogClock
             //Invokes the tool tip. 
             m_ToolTip.SetToolTip(m_SecondPictureBox, Properties.Resources.ToolTip);
 
-            string returnValue = GetTimeDiffStr(LocalTimeZone);
+            string returnValue = GetTimeDiffStr(ClockTimeZone);
             // Always on the top of others windows.
             TopMost = m_AlwaysOnTopToolStripMenuItem.Checked = m_AlwaysOnTop;
 
@@ -403,11 +403,11 @@ namespace AnalogClock
         /// seen from UTC gives 5.5. Offsets are taken for the current instant, so daylight saving
         /// is included.
         /// </summary>
-        public static string GetTimeDiffStr(TimeZoneInfo localTimeZone)
+        public static string GetTimeDiffStr(TimeZoneInfo timeZone)
         {
             DateTimeOffset now = DateTimeOffset.UtcNow;
             TimeSpan localOffset = TimeZoneInfo.Local.GetUtcOffset(now);
-            TimeSpan zoneOffset = localTimeZone.GetUtcOffset(now);
+            TimeSpan zoneOffset = timeZone.GetUtcOffset(now);
             TimeSpan timeDiff = (zoneOffset - localOffset);
             return string.Format(Properties.Resources.TimeDifference, timeDiff.TotalHours);
         }
@@ -501,11 +501,10 @@ namespace AnalogClock
             DateTimeOffset currentTime = DateTimeOffset.Now;
             DateTimeOffset presentTime = currentTime;
             // For the local zone, DateTimeOffset.Now is already the time to show. Otherwise the
-            // instant is converted to LocalTimeZone, which for a child clock holds the zone it
-            // displays.
-            if (LocalTimeZone != TimeZoneInfo.Local)
+            // instant is converted to ClockTimeZone, the zone this clock displays.
+            if (ClockTimeZone != TimeZoneInfo.Local)
             {
-                presentTime = TimeZoneInfo.ConvertTime(currentTime, LocalTimeZone);
+                presentTime = TimeZoneInfo.ConvertTime(currentTime, ClockTimeZone);
             }
 
             //Secondhand calculation
@@ -617,7 +616,7 @@ namespace AnalogClock
                 {
                     if (!ClockForm[i].IsDisposed)
                     {
-                        TimeZoneInfo formTimeZoneData = ClockForm[i].LocalTimeZone;
+                        TimeZoneInfo formTimeZoneData = ClockForm[i].ClockTimeZone;
                         Size size = ClockForm[i].Size;
                         Point xy = ClockForm[i].Location;
                         string str = ClockForm[i].CustomCityText;
@@ -637,14 +636,14 @@ namespace AnalogClock
                 // first window closes.
                 if (!this.IsDisposed)
                 {
-                    SetFormDataToTable(LocalTimeZone, this.Size, this.Location, false, this.m_SelectionPictue,CustomCityText);
+                    SetFormDataToTable(ClockTimeZone, this.Size, this.Location, false, this.m_SelectionPictue,CustomCityText);
                 }
             }
             if (IsEldSon)
             {
                 // The first window records its own row last, then drops the rows of clocks closed
                 // during the session, so only clocks open at exit are saved.
-                SetFormDataToTable(LocalTimeZone, this.Size, this.Location, true, this.m_SelectionPictue,CustomCityText);
+                SetFormDataToTable(ClockTimeZone, this.Size, this.Location, true, this.m_SelectionPictue,CustomCityText);
                 DeleteAllUnactiveRow();
 
                 //registory setting
@@ -819,7 +818,7 @@ namespace AnalogClock
             Form1 formObject = null;
             for (int i = 0; i < ClockForm.Count; i++)
             {
-                if (ClockForm[i].LocalTimeZone.Id == timezoneInf.Id)
+                if (ClockForm[i].ClockTimeZone.Id == timezoneInf.Id)
                 {
                     formObject = ClockForm[i];
                     break;
@@ -854,7 +853,7 @@ namespace AnalogClock
                 if (filterStatus == null || filterStatus.Length == 0 || !(bool)filterStatus[0][m_ActiveDataColumn])
                 {
                     Form1 childClock = new Form1();
-                    childClock.LocalTimeZone = SelectWordClockForm.Zoneinfo[selectWordClockForm.TimeZoneIndex];
+                    childClock.ClockTimeZone = SelectWordClockForm.Zoneinfo[selectWordClockForm.TimeZoneIndex];
                     childClock.m_SelectionPictue = selectWordClockForm.m_PictureIndex;
                     childClock.Text = selectWordClockForm.CustomCityString;
                     childClock.CustomCityText = selectWordClockForm.CustomCityString;
