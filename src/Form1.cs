@@ -41,7 +41,7 @@ namespace AnalogClock
 
         #region application setting registry key
         // Application setting  registry key on the Current User
-        public const string REGISTRY_LOCAL_MACHINE_KEY = "Software";
+        public const string REGISTRY_SOFTWARE_KEY = "Software";
         /// <summary>
         /// A per-user file under the local application data folder.
         /// </summary>
@@ -680,7 +680,7 @@ namespace AnalogClock
         private void SaveCommandHisToRegistry(PictureIndex ChangedIndex)
         {
             //Choice application setting registry key under the user
-            RegistryKey rkAllAppKye = Registry.CurrentUser.OpenSubKey(REGISTRY_LOCAL_MACHINE_KEY, true);
+            RegistryKey rkAllAppKye = Registry.CurrentUser.OpenSubKey(REGISTRY_SOFTWARE_KEY, true);
 
             //If not exist application setting registry create
             if (rkAllAppKye != null)
@@ -729,7 +729,7 @@ namespace AnalogClock
         {
             // The XML file is read only when the registry key exists, so a file without the key is
             // ignored. Closing the first window writes both together.
-            RegistryKey rkAllAppKye = Registry.CurrentUser.OpenSubKey(REGISTRY_LOCAL_MACHINE_KEY);
+            RegistryKey rkAllAppKye = Registry.CurrentUser.OpenSubKey(REGISTRY_SOFTWARE_KEY);
 
             //If not exist application setting registry create
             if (rkAllAppKye != null)
