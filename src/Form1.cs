@@ -241,7 +241,7 @@ namespace AnalogClock
         /// <param name="e"></param>
         private void Form1_Load(object sender, EventArgs e)
         {
-            // The local zone's display name is cut at ')'. Element 1 is the text between
+            // The clock's zone's display name is cut at ')'. Element 1 is the text between
             // the first and second cut, so "(UTC+09:00) Osaka, Sapporo, Tokyo" gives " Osaka,
             // Sapporo, Tokyo". A name with no separator is used whole.
             char[] separateChars = { ')' };
